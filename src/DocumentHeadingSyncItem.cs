@@ -159,7 +159,7 @@ namespace Lorvinix.SermonWriterApi
 				&& docHeader.NotebookId == NotebookId
 				&& docHeader.IsTemplate == IsTemplate
 				&& Equivalence.AreEquivalent(docHeader.LectionaryInfo, LectionaryInfo)
-				&& docHeader.Exports.AreEqual(Exports)
+				&& Equivalence.AreSequencesEquivalent(docHeader.Exports, Exports)
 				&& Equivalence.AreSequencesEquivalent(docHeader.Occasions, Occasions)
 				&& Equivalence.AreEquivalent(docHeader.AutoPublish, AutoPublish)
 				&& docHeader.Language == Language
