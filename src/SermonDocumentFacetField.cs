@@ -48,11 +48,7 @@ namespace Lorvinix.SermonWriterApi
 		
 		public override int GetHashCode()
 		{
-			if (m_value == null)
-			{
-				return 0;
-			}
-			return m_value.GetHashCode();
+			return global::System.StringComparer.OrdinalIgnoreCase.GetHashCode(this.ToString());
 		}
 		
 		public bool Equals(global::Lorvinix.SermonWriterApi.SermonDocumentFacetField other)
