@@ -159,11 +159,9 @@ namespace Lorvinix.SermonWriterApi
 		protected override bool IsContentEquivalentToCore(SyncItem other)
 		{
 			var block = other as BlockSyncItem;
-			// Style is not part of equivalence, so two blocks differing only in style are treated
-			// as having the same content.
 			return block != null
 				&& Kind == block.Kind && Question == block.Question && Handout == block.Handout && NeedsSlides == block.NeedsSlides
-				&& Indent == block.Indent && Content == block.Content
+				&& Indent == block.Indent && Content == block.Content && Style == block.Style
 				&& Equivalence.AreEquivalent(Passage, block.Passage)
 				&& Equivalence.AreEquivalent(Clipping, block.Clipping)
 				&& Equivalence.AreEquivalent(EditablePassage, block.EditablePassage)

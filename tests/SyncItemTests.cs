@@ -38,7 +38,7 @@ namespace Lorvinix.SermonWriterApi.Tests
 		{
 			var block = Block();
 			Assert.Equal("42/blocks/b7", block.Id);
-			Assert.True(block.IsContentEquivalentTo(Block(style: "Other")));
+			Assert.False(block.IsContentEquivalentTo(Block(style: "Other")));
 			Assert.False(block.IsContentEquivalentTo(Block(content: "Other")));
 			Assert.False(block.IsContentEquivalentTo(Block(blockId: "b9")));
 			Assert.False(block.IsContentEquivalentTo(Heading()));
