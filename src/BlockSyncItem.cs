@@ -49,6 +49,8 @@ namespace Lorvinix.SermonWriterApi
 			// the mapper's own.
 			if (!BlockKindMapper.IsValidBlockKind(kind))
 				throw new ArgumentException("kind must be a valid block kind.");
+			if (style != null && style.Length > MaxStyleLength)
+				throw new ArgumentException("style must not be longer than {0} characters.".FormatInvariant(MaxStyleLength));
 
 			var blockKind = BlockKindMapper.Map(kind);
 

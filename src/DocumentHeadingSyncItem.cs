@@ -66,6 +66,8 @@ namespace Lorvinix.SermonWriterApi
 			// characters.
 			if (language != null && language.Length > MaxLanguageLength)
 				throw new ArgumentException("language must not be longer than {0} characters.".FormatInvariant(MaxLanguageLength));
+			if (notebookId != null && notebookId.Length > MaxNotebookIdLength)
+				throw new ArgumentException("notebookId must not be longer than {0} characters.".FormatInvariant(MaxNotebookIdLength));
 
 			Title = title;
 			GroupId = groupId;
