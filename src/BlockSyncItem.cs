@@ -1,4 +1,5 @@
 using System;
+using System.Collections.Generic;
 using System.Collections.ObjectModel;
 using Libronix.Utility;
 using Lorvinix.Sync.V3;
@@ -36,7 +37,7 @@ namespace Lorvinix.SermonWriterApi
 		public BlockSyncItem(SyncId syncId, bool isDeleted, long? version, int? epoch,
 			DateTimeOffset modifiedDate, string kind, bool question, bool handout, bool needsSlides, int indent, string content,
 			string style, Passage passage, Clipping clipping, EditablePassage editablePassage, EditableClipping editableClipping,
-			long rank, System.Collections.Generic.IEnumerable<SlideGroupInfo> slideGroups, int uiVersion, string extraPropertiesJson)
+			long rank, IEnumerable<SlideGroupInfo> slideGroups, int uiVersion, string extraPropertiesJson)
 			: base(syncId, isDeleted, version, epoch, modifiedDate, extraPropertiesJson)
 		{
 			// The sync ID's kind must match this item type, so a heading ID cannot be used to

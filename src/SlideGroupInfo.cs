@@ -1,3 +1,4 @@
+using System;
 using System.Collections.Generic;
 using System.Collections.ObjectModel;
 using Libronix.Utility;
@@ -20,7 +21,7 @@ namespace Lorvinix.SermonWriterApi
 			// Only media is required; a null additionalBlockIds is kept as null and not turned
 			// into an empty collection.
 			if (media is null)
-				throw new System.ArgumentNullException(nameof(media));
+				throw new ArgumentNullException(nameof(media));
 
 			m_media = media;
 			// The sequence is copied into a read-only collection, so later changes to the caller's
